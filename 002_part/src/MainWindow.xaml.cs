@@ -47,17 +47,16 @@ namespace 可扩展记事本
                 //2.2.1遍历程序集【第三方dll】  已定义有的类型
                 Type[] types = asm.GetExportedTypes();
 
-                // IsAssignableFrom also accepts the IPlug interface type itself and abstract
-                // implementations, and CreateInstance needs a public parameterless constructor.
-                // Any type that fails here throws out of Window_Loaded and stops loading the
-                // remaining plug-ins.
+                // Only concrete types that CreateInstance can build without arguments become plug-ins;
+                // the IPlug interface itself, abstract classes and types without a public
+                // parameterless constructor are skipped.
                 Type itfType = typeof(IPlug);
 
                 //2.3创建菜单
                 foreach (Type t in types)
                 {
                     //2.3.1 判断指定类型是否继承了 IPlug接口
-                    if (itfType.IsAssignableFrom(t))
+                    if (itfType.IsAssignableFrom(t) && !t.IsAbstract && (t.IsValueType || t.GetConstructor(Type.EmptyTypes) != null))
                     {
                         //3创建插件对象
                         IPlug plug = Activator.CreateInstance(t) as IPlug;
